@@ -66,6 +66,7 @@ namespace NullCheckExtensionMethods
 
         public static void VerifyNotNull<T>(this T? obj, string paramName, string message) where T : struct
         {
+            paramName = string.IsNullOrWhiteSpace(paramName) ? defaultPrameterName : paramName;
             message = string.IsNullOrWhiteSpace(message) ? defaultExceptionMessage : message;
 
             if (!obj.HasValue)
@@ -110,6 +111,7 @@ namespace NullCheckExtensionMethods
         }
         public static void VerifyNotNull(this string stringObj, string paramName, string message)
         {
+            paramName = string.IsNullOrWhiteSpace(paramName) ? defaultPrameterName : paramName;
             // This falls back to the string-specific message rather than the general one, matching
             // the other string overloads.
             message = string.IsNullOrWhiteSpace(message) ? nullStringExceptionMsg : message;

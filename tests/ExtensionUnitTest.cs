@@ -337,9 +337,7 @@ namespace NullCheckExtensionMethods
         [TestCase(" 123")]
         public void VerifyNotNull_ShouldNotThrowArgumentNullExceptionWhenTargetStringIsNotNull(string stringArgs)
         {
-            int? nullableInt = 3;
-
-            Assert.DoesNotThrow(() => { nullableInt.VerifyNotNull(); });
+            Assert.DoesNotThrow(() => { stringArgs.VerifyNotNull(); });
         }
 
 
@@ -368,6 +366,37 @@ namespace NullCheckExtensionMethods
             Assert.DoesNotThrow(() => { stringArgs.VerifyNotNull(paramName, message); });
         }
 
+        #endregion
+
+        #region blankNameAndMessage
+
+        /// <summary>
+        /// A null or whitespace name is reported as the default name, and a blank message gives
+        /// each overload's default text.
+        /// </summary>
+        [TestCase((string[])null)]
+        [TestCase(" ")]
+        public void VerifyNotNull_ShouldReportDefaultNameAndMessageWhenBlankNameAndMessageGiven(string blank)
+        {
+            object obj = null;
+            int? nullableInt = null;
+            string stringArg = null;
+
+            Assert.Throws(Is.TypeOf<ArgumentNullException>()
+                          .And.Message.StartsWith(defaultExMessage)
+                          .And.Property("ParamName")
+                          .EqualTo(defaulPramName), () => { obj.VerifyNotNull(blank, blank); });
+
+            Assert.Throws(Is.TypeOf<ArgumentNullException>()
+                          .And.Message.StartsWith(defaultExMessage)
+                          .And.Property("ParamName")
+                          .EqualTo(defaulPramName), () => { nullableInt.VerifyNotNull(blank, blank); });
+
+            Assert.Throws(Is.TypeOf<ArgumentNullException>()
+                          .And.Message.StartsWith(defaultExMessageForString)
+                          .And.Property("ParamName")
+                          .EqualTo(defaulPramName), () => { stringArg.VerifyNotNull(blank, blank); });
+        }
         #endregion
     }
 
