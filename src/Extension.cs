@@ -79,6 +79,9 @@ namespace NullCheckExtensionMethods
         /// </summary>
         public static void VerifyNotNull(this object[] objects)
         {
+            if (objects == null)
+                ThrowArgumentNullException(ref defaultPrameterName, ref defaultExceptionMessage);
+
             foreach (object obj in objects)
             {
                 if (obj == null)
