@@ -10,7 +10,7 @@ namespace NullCheckExtensionMethods
     {
         private static string nullStringExceptionMsg = "String value cannot be null , empty or whitespace.";
         private static string defaultExceptionMessage = "Value cannot be null.";
-        private static string defaultPrameterName="Unknown";
+        private static string defaultParameterName="Unknown";
 
         /// <summary>
         /// The class constraint keeps this overload to reference types. Nullable structs are
@@ -20,7 +20,7 @@ namespace NullCheckExtensionMethods
         {  
             if (obj == null)
             {
-                ThrowArgumentNullException(ref defaultPrameterName);
+                ThrowArgumentNullException(ref defaultParameterName);
             }
         }
 
@@ -28,7 +28,7 @@ namespace NullCheckExtensionMethods
         {
             // A null, empty or whitespace name is replaced by the default before the check runs,
             // so ParamName is never blank.
-            paramName = string.IsNullOrWhiteSpace(paramName) ? defaultPrameterName : paramName;
+            paramName = string.IsNullOrWhiteSpace(paramName) ? defaultParameterName : paramName;
            
             if (obj == null)
             {
@@ -38,7 +38,7 @@ namespace NullCheckExtensionMethods
 
         public static void VerifyNotNull<T>(this T obj, string paramName, string message) where T : class
         {
-            paramName = string.IsNullOrWhiteSpace(paramName) ? defaultPrameterName : paramName;
+            paramName = string.IsNullOrWhiteSpace(paramName) ? defaultParameterName : paramName;
 
             // A blank message falls back to the general default text, so callers always get a
             // readable message.
@@ -53,12 +53,12 @@ namespace NullCheckExtensionMethods
         public static void VerifyNotNull<T>(this T? obj) where T : struct
         {
             if (!obj.HasValue)
-                ThrowArgumentNullException(ref defaultPrameterName);
+                ThrowArgumentNullException(ref defaultParameterName);
         }
 
         public static void VerifyNotNull<T>(this T? obj,string paramName) where T : struct
         {
-            paramName = string.IsNullOrWhiteSpace(paramName) ? defaultPrameterName : paramName;
+            paramName = string.IsNullOrWhiteSpace(paramName) ? defaultParameterName : paramName;
 
             if (!obj.HasValue)
                 ThrowArgumentNullException(ref paramName);
@@ -66,7 +66,7 @@ namespace NullCheckExtensionMethods
 
         public static void VerifyNotNull<T>(this T? obj, string paramName, string message) where T : struct
         {
-            paramName = string.IsNullOrWhiteSpace(paramName) ? defaultPrameterName : paramName;
+            paramName = string.IsNullOrWhiteSpace(paramName) ? defaultParameterName : paramName;
             message = string.IsNullOrWhiteSpace(message) ? defaultExceptionMessage : message;
 
             if (!obj.HasValue)
@@ -80,13 +80,13 @@ namespace NullCheckExtensionMethods
         public static void VerifyNotNull(this object[] objects)
         {
             if (objects == null)
-                ThrowArgumentNullException(ref defaultPrameterName, ref defaultExceptionMessage);
+                ThrowArgumentNullException(ref defaultParameterName, ref defaultExceptionMessage);
 
             foreach (object obj in objects)
             {
                 if (obj == null)
                 {
-                    ThrowArgumentNullException(ref defaultPrameterName, ref defaultExceptionMessage);
+                    ThrowArgumentNullException(ref defaultParameterName, ref defaultExceptionMessage);
                 }
                
             }
@@ -100,12 +100,12 @@ namespace NullCheckExtensionMethods
         {  
             if (string.IsNullOrWhiteSpace(stringObj))
             {                
-                    ThrowArgumentNullException(ref defaultPrameterName, ref nullStringExceptionMsg);               
+                    ThrowArgumentNullException(ref defaultParameterName, ref nullStringExceptionMsg);               
             }
         }
         public static void VerifyNotNull(this string stringObj, string paramName)
         {
-            paramName = string.IsNullOrWhiteSpace(paramName) ? defaultPrameterName : paramName;
+            paramName = string.IsNullOrWhiteSpace(paramName) ? defaultParameterName : paramName;
 
             if (string.IsNullOrWhiteSpace(stringObj))
             {
@@ -114,7 +114,7 @@ namespace NullCheckExtensionMethods
         }
         public static void VerifyNotNull(this string stringObj, string paramName, string message)
         {
-            paramName = string.IsNullOrWhiteSpace(paramName) ? defaultPrameterName : paramName;
+            paramName = string.IsNullOrWhiteSpace(paramName) ? defaultParameterName : paramName;
             // This falls back to the string-specific message rather than the general one, matching
             // the other string overloads.
             message = string.IsNullOrWhiteSpace(message) ? nullStringExceptionMsg : message;
