@@ -25,7 +25,7 @@ namespace NullCheckExtensionMethods
         /// <summary>
         /// This must stay equal to the name reported when the caller gives none.
         /// </summary>
-        private const string defaulPramName = "Unknown";
+        private const string defaultParamName = "Unknown";
 
 
         #region objectOfAnyClass
@@ -38,14 +38,14 @@ namespace NullCheckExtensionMethods
             Assert.Throws(Is.TypeOf<ArgumentNullException>()
                           .And.Message.StartsWith(defaultExMessage)
                           .And.Property("ParamName")
-                          .EqualTo(defaulPramName),()=> {obj.VerifyNotNull();});
+                          .EqualTo(defaultParamName),()=> {obj.VerifyNotNull();});
 
 
         }
 
 
         [Test]
-        public void VerifyNotNull_ShouldThrowArgumentNullExceptionWhenCalledOnNullObjectOfClass_WithPramName()
+        public void VerifyNotNull_ShouldThrowArgumentNullExceptionWhenCalledOnNullObjectOfClass_WithParamName()
         {
             object obj = null;
             string paramName;
@@ -58,7 +58,7 @@ namespace NullCheckExtensionMethods
         }
 
         [Test]
-        public void VerifyNotNull_ShouldThrowArgumentNullExceptionWhenCalledOnNullObjectOfClass_WithPramNameAndMessage()
+        public void VerifyNotNull_ShouldThrowArgumentNullExceptionWhenCalledOnNullObjectOfClass_WithParamNameAndMessage()
         {
             object obj = null;
             string paramName;
@@ -89,7 +89,7 @@ namespace NullCheckExtensionMethods
 
 
         [Test]
-        public void VerifyNotNull_Should_NotThrowArgumentNullExceptionWhenCalledOnObjectOfClass_WithPramName()
+        public void VerifyNotNull_Should_NotThrowArgumentNullExceptionWhenCalledOnObjectOfClass_WithParamName()
         {
             object obj = new object();
             string paramName;
@@ -104,7 +104,7 @@ namespace NullCheckExtensionMethods
 
 
         [Test]
-        public void VerifyNotNull_Should_NotThrowArgumentNullExceptionWhenCalledOnObjectOfClass_WithPramNameAndMessage()
+        public void VerifyNotNull_Should_NotThrowArgumentNullExceptionWhenCalledOnObjectOfClass_WithParamNameAndMessage()
         {
             object obj = new object();
             string paramName;
@@ -131,12 +131,12 @@ namespace NullCheckExtensionMethods
             Assert.Throws(Is.TypeOf<ArgumentNullException>()
                           .And.Message.StartsWith(defaultExMessage)
                           .And.Property("ParamName")
-                          .EqualTo(defaulPramName), () => { nullableInt.VerifyNotNull(); });
+                          .EqualTo(defaultParamName), () => { nullableInt.VerifyNotNull(); });
         }
 
 
         [Test]
-        public void VerifyNotNull_ShouldThrowArgumentNullExceptionWhenCalledOnNullableTypeHavinNullValue_withParamName()
+        public void VerifyNotNull_ShouldThrowArgumentNullExceptionWhenCalledOnNullableTypeHavingNullValue_withParamName()
         {
             int? nullableInt = null;
             string paramName;
@@ -153,7 +153,7 @@ namespace NullCheckExtensionMethods
         }
 
         [Test]
-        public void VerifyNotNull_ShouldThrowArgumentNullExceptionWhenCalledOnNullableTypeHavinNullValue_withParamNameAndMessage()
+        public void VerifyNotNull_ShouldThrowArgumentNullExceptionWhenCalledOnNullableTypeHavingNullValue_withParamNameAndMessage()
         {
             int? nullableInt = null;
             string paramName;
@@ -225,7 +225,7 @@ namespace NullCheckExtensionMethods
             var exception = Assert.Throws(Is.TypeOf<ArgumentNullException>()
                                            .And.Message.StartsWith(defaultExMessage)
                                            .And.Property("ParamName")
-                                           .EqualTo(defaulPramName), () => { arrayOfObjects.VerifyNotNull(); });
+                                           .EqualTo(defaultParamName), () => { arrayOfObjects.VerifyNotNull(); });
 
         }
 
@@ -249,14 +249,14 @@ namespace NullCheckExtensionMethods
                 Assert.DoesNotThrow(() => {args.VerifyNotNull(); });
             }
 
-            int INT = 30;
-            double? DOUBLE = 3.3;
+            int intValue = 30;
+            double? nullableDouble = 3.3;
             object obj = new object();
 
 
             // A nullable that has a value boxes to its underlying value, which is non-null, so
-            // DOUBLE passes here.
-            Assert.DoesNotThrow(() => { new object[] { INT, DOUBLE, obj }.VerifyNotNull(); });
+            // nullableDouble passes here.
+            Assert.DoesNotThrow(() => { new object[] { intValue, nullableDouble, obj }.VerifyNotNull(); });
 
             Assert.DoesNotThrow(() => { new object[] { "String one", "String two" }.VerifyNotNull(); });
 
@@ -286,7 +286,7 @@ namespace NullCheckExtensionMethods
             var exception = Assert.Throws(Is.TypeOf<ArgumentNullException>()
                                            .And.Message.StartsWith(defaultExMessageForString)
                                            .And.Property("ParamName")
-                                           .EqualTo(defaulPramName), () => { stringArg.VerifyNotNull(); });
+                                           .EqualTo(defaultParamName), () => { stringArg.VerifyNotNull(); });
            
         }
 
@@ -298,7 +298,7 @@ namespace NullCheckExtensionMethods
         [TestCase(" ")]
         [TestCase("")]
         [TestCase((string[])null)]
-        public void VerifyNotNull_ShouldThrowArgumentNullExceptionWhenWhenTargetIsNullString_withParamName(string stringArg)
+        public void VerifyNotNull_ShouldThrowArgumentNullExceptionWhenTargetIsNullString_withParamName(string stringArg)
         {
             var paramName = "Url";
 
@@ -385,17 +385,17 @@ namespace NullCheckExtensionMethods
             Assert.Throws(Is.TypeOf<ArgumentNullException>()
                           .And.Message.StartsWith(defaultExMessage)
                           .And.Property("ParamName")
-                          .EqualTo(defaulPramName), () => { obj.VerifyNotNull(blank, blank); });
+                          .EqualTo(defaultParamName), () => { obj.VerifyNotNull(blank, blank); });
 
             Assert.Throws(Is.TypeOf<ArgumentNullException>()
                           .And.Message.StartsWith(defaultExMessage)
                           .And.Property("ParamName")
-                          .EqualTo(defaulPramName), () => { nullableInt.VerifyNotNull(blank, blank); });
+                          .EqualTo(defaultParamName), () => { nullableInt.VerifyNotNull(blank, blank); });
 
             Assert.Throws(Is.TypeOf<ArgumentNullException>()
                           .And.Message.StartsWith(defaultExMessageForString)
                           .And.Property("ParamName")
-                          .EqualTo(defaulPramName), () => { stringArg.VerifyNotNull(blank, blank); });
+                          .EqualTo(defaultParamName), () => { stringArg.VerifyNotNull(blank, blank); });
         }
         #endregion
     }
