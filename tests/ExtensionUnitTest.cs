@@ -54,7 +54,7 @@ namespace NullCheckExtensionMethods
             Assert.Throws(Is.TypeOf<ArgumentNullException>()
                           .And.Message.StartsWith(defaultExMessage)
                           .And.Property("ParamName")
-                          .EqualTo(paramName), () => { obj.VerifyNotNull("salary"); });
+                          .EqualTo(paramName), () => { obj.VerifyNotNull(paramName); });
         }
 
         [Test]
@@ -70,7 +70,7 @@ namespace NullCheckExtensionMethods
             Assert.Throws(Is.TypeOf<ArgumentNullException>()
                          .And.Message.StartsWith(message)
                          .And.Property("ParamName")
-                         .EqualTo(paramName), () => { obj.VerifyNotNull("salary",message); });
+                         .EqualTo(paramName), () => { obj.VerifyNotNull(paramName,message); });
 
         }
 
@@ -222,7 +222,7 @@ namespace NullCheckExtensionMethods
         public void VerifyNotNull_ShouldThrowArgumentNullExceptionWhenAnyOfElement_InArrayIsNull(object[] arrayOfObjects)
         {
 
-            var exception = Assert.Throws(Is.TypeOf<ArgumentNullException>()
+            Assert.Throws(Is.TypeOf<ArgumentNullException>()
                                            .And.Message.StartsWith(defaultExMessage)
                                            .And.Property("ParamName")
                                            .EqualTo(defaultParamName), () => { arrayOfObjects.VerifyNotNull(); });
@@ -283,7 +283,7 @@ namespace NullCheckExtensionMethods
         public void VerifyNotNull_ShouldThrowArgumentNullExceptionWhenTargetIsNullString(string stringArg)
         {
 
-            var exception = Assert.Throws(Is.TypeOf<ArgumentNullException>()
+            Assert.Throws(Is.TypeOf<ArgumentNullException>()
                                            .And.Message.StartsWith(defaultExMessageForString)
                                            .And.Property("ParamName")
                                            .EqualTo(defaultParamName), () => { stringArg.VerifyNotNull(); });
